@@ -1,0 +1,20 @@
+using UnityEngine;
+
+namespace MagicalFX {
+public class FX_RandomRotation : MonoBehaviour {
+
+	public Vector3 Rotation;
+	// Use this for initialization
+	void Start () {
+	
+         // Adds a random local rotation of up to plus or minus Rotation degrees per axis.
+         transform.Rotate(new Vector3(Random.Range(-Rotation.x, Rotation.x),
+            Random.Range(-Rotation.y, Rotation.y),
+            Random.Range(-Rotation.z, Rotation.z)
+            ));
+	}
+	
+
+}
+
+}

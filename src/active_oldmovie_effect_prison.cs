@@ -1,0 +1,19 @@
+using UnityEngine;
+
+
+public class active_oldmovie_effect_prison : MonoBehaviour {
+
+	public  GameObject otherObject;   
+	CharacterController myCC; 
+
+	// Use this for initialization
+	void Start () {
+		         // otherObject must have a CameraFilterPack_TV_Old_Movie component, or this throws
+		         // at start.
+		         otherObject.GetComponent<CameraFilterPack_TV_Old_Movie>().enabled=true;
+
+	}
+
+
+	
+}

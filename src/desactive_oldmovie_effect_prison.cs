@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class desactive_oldmovie_effect_prison : MonoBehaviour {
+
+	public GameObject otherObject; 
+
+	private CharacterController myCC;
+
+	// Use this for initialization
+	void Start () {
+		// Turns the old-movie camera effect off once at start.
+		otherObject.GetComponent<CameraFilterPack_TV_Old_Movie> ().enabled = false;
+
+	}
+	
+}

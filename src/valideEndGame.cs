@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ValideEndGame : MonoBehaviour {
+
+    public ValideEndGame()
+	{
+	}
+
+	void Start ()
+    {
+        PlayerPrefs.SetInt("EndGame", 1);
+        // Write to disk now so a crash cannot lose the flag.
+        PlayerPrefs.Save();
+    }
+}
