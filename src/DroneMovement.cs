@@ -177,7 +177,7 @@ public class DroneMovement : MonoBehaviour {
     }
     private void OnCollisionStay(Collision col)
     {
-         if (this.name == "ground")
+         if (col.gameObject.tag == "ground")
             {
             transform.rotation = Quaternion.Euler(0, transform.rotation.eulerAngles[1], 0);
             }

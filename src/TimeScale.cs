@@ -1,4 +1,3 @@
-using Google.ProtocolBuffers;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
