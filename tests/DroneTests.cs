@@ -62,6 +62,9 @@ public class DroneTests : Scene
         drone.standy();
         Assert.Equal(1, button.colors.normalColor.r);
         Assert.False(drone.canMove);
+        drone.transform.rotation = Quaternion.Euler(20, 40, 0);
+        EngineHost.RunFrames(100);
+        Near(new Vector3(0, 40, 0), drone.transform.rotation.eulerAngles, 2);
         drone.changeHeight(1);
         drone.changeHeight(-0.5f);
         Assert.Equal(4.5f, drone.height);
