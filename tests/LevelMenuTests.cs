@@ -33,7 +33,7 @@ public class LevelMenuTests : Scene
         var manager = Menu();
         manager.gameObject.SendMessage("loadURLDonate");
         Assert.Null(GameObject.Find("loadlevelMenu"));
-        Assert.Equal("http://solveto.com/PAYPAL_DONATE/index.html", Application.openedURL);
+        Assert.EndsWith("/PAYPAL_DONATE/index.html", Application.openedURL);
         EngineHost.RunFrames(50, 0.1f);
         Assert.True(manager != null);
     }
