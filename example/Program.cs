@@ -13,4 +13,5 @@ manager.gameObject.SendMessage("loadLevel" + level);
 Console.WriteLine("Menu visible: " + (GameObject.Find("loadlevelMenu") != null));
 while (manager != null && Time.time < 60)
     EngineHost.RunFrames(1);
-Console.WriteLine("Level " + Application.loadedLevel + " loaded after " + Time.time.ToString("0.00") + " s");
+Console.WriteLine(manager == null ? "Level " + Application.loadedLevel + " loaded after " + Time.time.ToString("0.00") + " s"
+    : "No level loaded after " + Time.time.ToString("0.00") + " s");
