@@ -48,30 +48,33 @@ public class AudioPlayer : MonoBehaviour {
 		// scheduled.
 		if(!audioPlayer.isPlaying) {
 			audioPlayer.Play();			
-			// NextSong fires clip.length seconds of scaled time after this call.
-			Invoke("NextSong", audioPlayer.clip.length);
+			// NextSong fires once the rest of the clip has played, in scaled time.
+			Invoke("NextSong", audioPlayer.clip.length - audioPlayer.time);
 		}
 	}
 
 
 	public void Pause () {
+		CancelInvoke("NextSong");
 		audioPlayer.Pause();
 	}
 
 	public void Stop() {
+		CancelInvoke("NextSong");
 		audioPlayer.Stop();
 	}
 
 	// Seek function that allows to place the song in any desire time interval.
 	public void Seek(float value) {
 		// Seeking leaves playback paused; Play must be called to resume.
-		audioPlayer.Pause();
+		Pause();
 		audioPlayer.time = value;
 	}
 
 	// Plays the next song in the playlist. Improvement -- cancel all the delegated invoke functions.
 	public void Next () {
-		// Drops the pending auto-advance first. On the last song nothing else happens.
+		// Drops the pending auto-advance first; Play schedules the next one. On the last song
+		// nothing else happens.
 		CancelInvoke("NextSong");
 
 		if(currentSong < playlist.Length-1) {
@@ -80,7 +83,7 @@ public class AudioPlayer : MonoBehaviour {
 			audioPlayer.Stop();
 			audioPlayer.clip = playlist[currentSong];
 			OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
-			audioPlayer.Play();
+			Play();
 		}
 		
 	}
@@ -94,7 +97,7 @@ public class AudioPlayer : MonoBehaviour {
 			audioPlayer.Stop();
 			audioPlayer.clip = playlist[currentSong];
 			OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
-			audioPlayer.Play();
+			Play();
 		}
 	}
 	
@@ -102,12 +105,13 @@ public class AudioPlayer : MonoBehaviour {
 	public void PrevSong () {
 		// On the first song this does nothing.
 		if(currentSong > 0) {
+		CancelInvoke("NextSong");
 		currentSong--;
 
 		audioPlayer.Stop();
 		audioPlayer.clip = playlist[currentSong];
 		OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
-		audioPlayer.Play();
+		Play();
 		}
 	}
 

@@ -37,7 +37,9 @@ public class BladeMovement : MonoBehaviour {
         {
             for (int i = 0; i < blades.Length; i++)
             {
-                Rigidbody new_rb = blades[i].gameObject.AddComponent<Rigidbody>();
+                // A blade already loose keeps its Rigidbody; a second one can't be added.
+                Rigidbody new_rb = blades[i].gameObject.GetComponent<Rigidbody>();
+                if (new_rb == null) new_rb = blades[i].gameObject.AddComponent<Rigidbody>();
                 blades[i].gameObject.AddComponent<BoxCollider>();
                 // The blades become loose physics bodies flung away from this object's position.
                 new_rb.AddExplosionForce(100, transform.position, 20);

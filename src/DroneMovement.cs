@@ -127,7 +127,7 @@ public class DroneMovement : MonoBehaviour {
     {
         string col_tag = col.gameObject.tag;
         Debug.Log(col_tag);
-        if (col_tag == "environment")
+        if (col_tag == "environment" && !isDead)
         {
             destroyDrone();
             // The explosion pushes the drone away from the first contact point.

@@ -95,8 +95,8 @@ public class DroneMovementAdvanced: MonoBehaviour {
 	void OnCollisionEnter(Collision col){
 		string tagName = col.gameObject.tag;
 		Debug.Log (tagName);
-		// Only these two tags kill the drone; other collisions are ignored.
-		if (tagName == "environment" || tagName == "ground") {
+		// Only these two tags kill the drone, once; other collisions are ignored.
+		if (!isDead && (tagName == "environment" || tagName == "ground")) {
 			destroyDrone ();
 			rigBody.AddExplosionForce (500, col.contacts[0].point, 20);
 			rigBody.useGravity = true;

@@ -30,6 +30,7 @@ public class HIDE_SHOW_TIMER_NEW : MonoBehaviour
             {
                 go.SetActive(false);
             }
+            enabled = false;
 
 
 

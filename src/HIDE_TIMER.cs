@@ -17,10 +17,11 @@ public class HIDE_TIMER : MonoBehaviour
 
         timeLeft -= Time.deltaTime;
 
-        // Stays true once expired, so SetActive(false) repeats each frame this runs.
+        // Once expired, the object is hidden and the timer turns itself off.
         if (timeLeft < 0)
         {
             objectToHide.SetActive(false);
+            enabled = false;
         }
 
     }

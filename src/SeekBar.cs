@@ -12,6 +12,10 @@ public class SeekBar : MonoBehaviour {
 		seekbar = gameObject.GetComponent<Slider>();
 		AudioPlayer.OnSongChange += SongChanged;
 	}
+
+	void OnDestroy () {
+		AudioPlayer.OnSongChange -= SongChanged;
+	}
 	
 	// Listens to the event "OnSongChange".
 	void SongChanged (string name, float length) {
@@ -27,11 +31,11 @@ public class SeekBar : MonoBehaviour {
 		}
 	}
 	
-	void OnPointerDown() {
+	public void OnPointerDown() {
 		potentialSeek = true;
 	}
 
-	void OnPointerUp() {
+	public void OnPointerUp() {
 		potentialSeek = false;
 	}
 

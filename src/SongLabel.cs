@@ -11,6 +11,10 @@ public class SongLabel : MonoBehaviour {
 		AudioPlayer.OnSongChange += SongChanged;	
 	}
 
+	void OnDestroy () {
+		AudioPlayer.OnSongChange -= SongChanged;
+	}
+
 	// Listens to the event, "OnSongChange" to obtain the name of the current song being played.
 	void SongChanged (string songName, float length) {
 		txt.text = songName;
