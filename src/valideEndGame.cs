@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class ValideEndGame : MonoBehaviour {
 
-    public ValideEndGame()
-	{
-	}
-
 	void Start ()
     {
         PlayerPrefs.SetInt("EndGame", 1);
