@@ -7,7 +7,7 @@ public class ProximityShowQuakeCS1 : MonoBehaviour {
 	public bool destroyMeAfterwards;
 	// Use this for initialization
 	void Start () {
-		((BoxCollider)GetComponent("BoxCollider")).isTrigger = true;
+		GetComponent<BoxCollider>().isTrigger = true;
 	}
 	
 	/// <summary>

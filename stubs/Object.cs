@@ -58,8 +58,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-        public Component GetComponent(string type) => gameObject.components.FirstOrDefault(c => c.GetType().Name == type);
-
         public void BroadcastMessage(string methodName) => EngineHost.Send(gameObject, methodName, null, true, true);
     }
 
