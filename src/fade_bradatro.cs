@@ -30,7 +30,7 @@ public class fade_bradatro : MonoBehaviour
 			GetComponent<Renderer> ().material.SetColor ("_Color", newColor);
 
 			// Stops once fully transparent, leaving alpha at or slightly below 0.
-			isDone = (alfa <= 0) ? true : false;
+			isDone = alfa <= 0;
 		}
 	}
 

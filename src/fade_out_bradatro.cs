@@ -31,7 +31,7 @@ public class fade_out_bradatro : MonoBehaviour
 			GetComponent<Renderer> ().material.SetColor ("_Color", newColor);
 
 			// Stops once opaque; the last step may overshoot 1 slightly.
-			isDone = (alfa >= 1) ? true : false;
+			isDone = alfa >= 1;
 		}
 	}
 
