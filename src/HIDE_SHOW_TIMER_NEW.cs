@@ -6,7 +6,6 @@ public class HIDE_SHOW_TIMER_NEW : MonoBehaviour
     public GameObject[] objectToHide;
     public GameObject[] objectToShow;
 
-    float time = 0;
     public float timeLeft = 5f;
 
     void Update()

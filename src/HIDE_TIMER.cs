@@ -5,7 +5,6 @@ public class HIDE_TIMER : MonoBehaviour
 
     public GameObject objectToHide;
 
-    float time = 0;
     public float timeLeft = 5f;
 
     void Start()

@@ -4,7 +4,6 @@ using UnityEngine;
 public class active_ghost_effect_prison : MonoBehaviour {
 
 	public  GameObject otherObject;   
-	CharacterController myCC; 
 
 	// Use this for initialization
 	void Start () {

@@ -4,8 +4,6 @@ public class desactive_ghost_effect_prison : MonoBehaviour {
 
 	public GameObject otherObject; 
 
-	private CharacterController myCC;
-
 	// Use this for initialization
 	void Start () {
 		// Turns the distortion camera effect off once at start.

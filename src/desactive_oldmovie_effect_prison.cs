@@ -4,8 +4,6 @@ public class desactive_oldmovie_effect_prison : MonoBehaviour {
 
 	public GameObject otherObject; 
 
-	private CharacterController myCC;
-
 	// Use this for initialization
 	void Start () {
 		// Turns the old-movie camera effect off once at start.
