@@ -16,7 +16,7 @@ public class AudioPlayer : MonoBehaviour {
 
 
 	public AudioClip[] playlist;
-	private AudioSource audioPlayer;
+	private AudioSource audioSource;
 	/// <summary>
 	/// Index into playlist; the bounds checks in Next, NextSong and PrevSong keep it within 0 to
 	/// Length - 1.
@@ -33,42 +33,42 @@ public class AudioPlayer : MonoBehaviour {
 
 
 	void Start () {
-		audioPlayer =  gameObject.GetComponent<AudioSource>();
+		audioSource =  gameObject.GetComponent<AudioSource>();
 		// Needs at least one clip. Raising an event with no subscribers throws, so a listener must
 		// already be attached; SongLabel subscribes in Awake, which runs earlier.
-		audioPlayer.clip = playlist[currentSong];
+		audioSource.clip = playlist[currentSong];
 
 		// Dispatch an event at the start of every song.
-		OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
+		OnSongChange(audioSource.clip.name, audioSource.clip.length);
 	}
 
 	// Play the current song and waits for the song to finish in order to play the next song.
 	public void Play () {
 		// The guard stops a playing song from restarting and a second NextSong from being
 		// scheduled.
-		if(!audioPlayer.isPlaying) {
-			audioPlayer.Play();			
+		if(!audioSource.isPlaying) {
+			audioSource.Play();			
 			// NextSong fires once the rest of the clip has played, in scaled time.
-			Invoke("NextSong", audioPlayer.clip.length - audioPlayer.time);
+			Invoke("NextSong", audioSource.clip.length - audioSource.time);
 		}
 	}
 
 
 	public void Pause () {
 		CancelInvoke("NextSong");
-		audioPlayer.Pause();
+		audioSource.Pause();
 	}
 
 	public void Stop() {
 		CancelInvoke("NextSong");
-		audioPlayer.Stop();
+		audioSource.Stop();
 	}
 
 	// Seek function that allows to place the song in any desire time interval.
 	public void Seek(float value) {
 		// Seeking leaves playback paused; Play must be called to resume.
 		Pause();
-		audioPlayer.time = value;
+		audioSource.time = value;
 	}
 
 	// Plays the next song in the playlist. Improvement -- cancel all the delegated invoke functions.
@@ -80,9 +80,9 @@ public class AudioPlayer : MonoBehaviour {
 		if(currentSong < playlist.Length-1) {
 			currentSong++;
 
-			audioPlayer.Stop();
-			audioPlayer.clip = playlist[currentSong];
-			OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
+			audioSource.Stop();
+			audioSource.clip = playlist[currentSong];
+			OnSongChange(audioSource.clip.name, audioSource.clip.length);
 			Play();
 		}
 		
@@ -94,9 +94,9 @@ public class AudioPlayer : MonoBehaviour {
 		if(currentSong < playlist.Length-1) {
 			currentSong++;
 
-			audioPlayer.Stop();
-			audioPlayer.clip = playlist[currentSong];
-			OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
+			audioSource.Stop();
+			audioSource.clip = playlist[currentSong];
+			OnSongChange(audioSource.clip.name, audioSource.clip.length);
 			Play();
 		}
 	}
@@ -108,15 +108,15 @@ public class AudioPlayer : MonoBehaviour {
 		CancelInvoke("NextSong");
 		currentSong--;
 
-		audioPlayer.Stop();
-		audioPlayer.clip = playlist[currentSong];
-		OnSongChange(audioPlayer.clip.name, audioPlayer.clip.length);
+		audioSource.Stop();
+		audioSource.clip = playlist[currentSong];
+		OnSongChange(audioSource.clip.name, audioSource.clip.length);
 		Play();
 		}
 	}
 
 	// Returns the time of the audio player.
 	public float GetTime() {
-		return audioPlayer.time;
+		return audioSource.time;
 	}
 }
