@@ -6,21 +6,19 @@ public class RaycastEmission : MonoBehaviour {
 	/// Public so other scripts can set it; the renderer's material follows on the next Update.
 	/// </summary>
 	public bool rayed = false;
-	GameObject mesh;
 	public Material normal_mat;
 	public Material raycasted_mat;
 	
 	// Use this for initialization
 	void Start () {
-		mesh = this.gameObject;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (rayed == true) {
-			mesh.GetComponent<MeshRenderer>().material = raycasted_mat;
+			GetComponent<MeshRenderer>().material = raycasted_mat;
 		} else {
-				mesh.GetComponent<MeshRenderer>().material = normal_mat;
+				GetComponent<MeshRenderer>().material = normal_mat;
 			}
 	}
 }
