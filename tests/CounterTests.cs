@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J21 and J22: posters and runes.
+// Posters and runes.
 public class CounterTests : Scene
 {
     [Fact]

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J6 to J10: the drone level.
+// The drone level.
 public class DroneTests : Scene
 {
     readonly Transform head = new GameObject("Head").transform;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J1: the level menu, joined as the example joins it.
+// The level menu, joined as the example joins it.
 public class LevelMenuTests : Scene
 {
     static GARRIREX_LevelManager Menu()

@@ -2,7 +2,7 @@ using MagicalFX;
 using UnityEngine;
 using Xunit;
 
-// J11 to J14: rail steering, look away, ray highlight and the effects.
+// Rail steering, look away, ray highlight and the effects.
 public class MotionTests : Scene
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J5: the player, its label and its seek bar, each on its own object as a scene joins them.
+// The player, its label and its seek bar, each on its own object as a scene joins them.
 public class MusicPlayerTests : Scene
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// J2 to J4: the click and proximity sensors and the instructions they run.
+// The click and proximity sensors and the instructions they run.
 public class SensorTests : Scene
 {
     static GameObject Hider(params GameObject[] targets)

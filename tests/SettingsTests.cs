@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J15 to J20: timers, play-time totals, time scale, saved choices, camera filters and the watchdog.
+// Timers, play-time totals, time scale, saved choices, camera filters and the watchdog.
 public class SettingsTests : Scene
 {
     [Fact]

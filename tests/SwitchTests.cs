@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// J23 to J26: scene-start switches, fades, icon touch and quake on approach.
+// Scene-start switches, fades, icon touch and quake on approach.
 public class SwitchTests : Scene
 {
     [Fact]
